@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Unity.Services.Authentication.Internal; // For IAccessToken
+#if NET_STANDARD || UNITY_IOS || UNITY_ANDROID || UNITY_SAMSUNG_TV || UNITY_TIZEN || UNITY_WEBGL || UNITY_WSA || UNITY_WII || UNITY_PS4 || UNITY_XBOXONE || UNITY_SWITCH || UNITY_LUMIN || UNITY_TVOS || UNITY_PS5 || UNITY_GAMECORE || UNITY_6000
+using System.Net.Http;
+#endif
+using UnityEngine;
+using UnityEngine.Scripting;
+using UnityEngine.Purchasing.PaymentProviderService.Models;
+
+namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
+{
+    [Preserve]
+    internal class ListSKUsRequest : PaymentProviderApiBaseRequest
+    {
+        /// <summary>
+        /// Query and path parameters
+        /// </summary>
+        private string PathAndQueryParams;
+        /// <summary>
+        /// Unity Project ID.
+        /// </summary>
+        /// <value>Unity Project ID.</value>
+        [Preserve]
+        public string ProjectId { get; }
+
+        [Preserve]
+        public List<string> Store { get; }
+
+
+        /// <summary>
+        /// Instantiates a new ListSKUsRequest.
+        /// </summary>
+        [Preserve]
+        public ListSKUsRequest(string projectId, List<string> store = null)
+        {
+            ProjectId = projectId;
+            Store = store;
+            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/catalog/skus"}";
+            var localVarPathParams = new List<String>();
+            if (Store != null)
+            {
+                var localVarpathParameterStore = Store.Select(v => v.ToString()).ToList();
+                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "store", localVarpathParameterStore, "form", true);
+            }
+            if (localVarPathParams.Count > 0)
+            {
+                PathAndQueryParams += "?" + string.Join("&", localVarPathParams);
+            }
+        }
+    }
+}
