@@ -197,6 +197,18 @@ namespace UnityEngine.Purchasing.PaymentProviderService.Tests
         }
 
         [Fact]
+        public void AReplyWithNoErrorBodyStillFailsWithItsStatus()
+        {
+            // The stand-in's listener answers a host it does not serve with its own HTML page.
+            Initialize("token-1", m_Service.BasePath.Replace("127.0.0.1", "localhost"));
+
+            var refused = Fail<PaymentProvidersResponse>(m_Client.ListPaymentProviders);
+
+            Assert.Equal(404, refused.StatusCode);
+            Assert.Null(refused.Error);
+        }
+
+        [Fact]
         public void AnOrderWithNoSkuIsRefusedWithDetailsReadBackAsTypes()
         {
             var orderRequest = new OrderRequest(new Player("en-US", new PlayerIdentity()), "USD");

@@ -26,7 +26,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.Http
         public int StatusCode { get; }
 
         /// <summary>
-        /// The reply's body, or null when it had none.
+        /// The reply's body, or null when it had none or was no error reply.
         /// </summary>
         [Preserve]
         public BasicErrorResponse Error { get; }

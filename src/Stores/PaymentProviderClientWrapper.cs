@@ -1,8 +1,9 @@
 /*
  * The client of the payment provider service. Each call builds its request, sends it with
- * HttpClient, and reads the JSON reply into its model; a reply that is not a success is read into
- * BasicErrorResponse and fails as an HttpException, and a failure to connect fails as it is. Both
- * callbacks run through ThreadHelper.TaskScheduler, so on the engine's main thread.
+ * HttpClient, and reads the JSON reply into its model; a reply that is not a success fails as an
+ * HttpException, its body read into BasicErrorResponse where it is one, and a failure to connect
+ * fails as it is. Both callbacks run through ThreadHelper.TaskScheduler, so on the engine's main
+ * thread.
  */
 using System;
 using System.Collections.Generic;
@@ -123,7 +124,16 @@ namespace UnityEngine.Purchasing.Stores
                     var json = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                     if (!response.IsSuccessStatusCode)
                     {
-                        throw new HttpException((int)response.StatusCode, JsonConvert.DeserializeObject<BasicErrorResponse>(json));
+                        BasicErrorResponse error = null;
+                        try
+                        {
+                            error = JsonConvert.DeserializeObject<BasicErrorResponse>(json);
+                        }
+                        catch (JsonException)
+                        {
+                            // A body that is no error reply, such as a server's HTML page, leaves the status alone.
+                        }
+                        throw new HttpException((int)response.StatusCode, error);
                     }
                     return JsonConvert.DeserializeObject<T>(json);
                 }
