@@ -48,7 +48,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.MockCheckout
             ProjectId = projectId;
             EnvironmentId = environmentId;
             OrderId = orderId;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/environments/"+ environmentId +"/mock-checkout/orders/"+ orderId +"/cancel"}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/environments/{environmentId}/mock-checkout/orders/{orderId}/cancel";
         }
     }
 }

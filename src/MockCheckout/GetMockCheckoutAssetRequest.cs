@@ -22,7 +22,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.MockCheckout
         [Preserve]
         public GetMockCheckoutAssetRequest()
         {
-            PathAndQueryParams = $"{"/mock-checkout/(.*)"}";
+            PathAndQueryParams = "/mock-checkout/(.*)";
         }
     }
 }

@@ -50,7 +50,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             ProjectId = projectId;
             EnvironmentId = environmentId;
             OrderId = orderId;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/environments/"+ environmentId +"/orders/"+ orderId}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/environments/{environmentId}/orders/{orderId}";
         }
 
         public string ConstructUrl(string requestBasePath)

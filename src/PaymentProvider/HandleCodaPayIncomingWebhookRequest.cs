@@ -22,7 +22,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
         [Preserve]
         public HandleCodaPayIncomingWebhookRequest()
         {
-            PathAndQueryParams = $"{"/v1/payment-providers/codapay/incoming"}";
+            PathAndQueryParams = "/v1/payment-providers/codapay/incoming";
         }
     }
 }

@@ -34,7 +34,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
         {
             Authorization = authorization;
             HandleCodaPayOnboardingIncomingRequestParameter = handleCodaPayOnboardingIncomingRequestParameter;
-            PathAndQueryParams = $"{"/v1/payment-providers/codapay/onboarding/incoming"}";
+            PathAndQueryParams = "/v1/payment-providers/codapay/onboarding/incoming";
         }
     }
 }

@@ -37,7 +37,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             PaymentProviderId = paymentProviderId;
             Code = code;
             State = state;
-            PathAndQueryParams = $"{"/v1/payment-providers/" + paymentProviderId +"/oauth/callback"}";
+            PathAndQueryParams = $"/v1/payment-providers/{paymentProviderId}/oauth/callback";
             var localVarPathParams = new List<String>();
             if (!string.IsNullOrEmpty(Code))
             {

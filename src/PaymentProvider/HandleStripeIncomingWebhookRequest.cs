@@ -29,7 +29,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
         public HandleStripeIncomingWebhookRequest(object body = null)
         {
             Body = body;
-            PathAndQueryParams = $"{"/v1/payment-providers/stripe/incoming"}";
+            PathAndQueryParams = "/v1/payment-providers/stripe/incoming";
         }
     }
 }

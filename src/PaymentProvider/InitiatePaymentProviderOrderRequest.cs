@@ -46,7 +46,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             ProjectId = projectId;
             EnvironmentId = environmentId;
             OrderRequest = orderRequest;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/environments/"+ environmentId +"/order"}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/environments/{environmentId}/order";
         }
 
         public string ConstructUrl(string requestBasePath)

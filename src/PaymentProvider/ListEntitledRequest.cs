@@ -42,7 +42,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
         {
             ProjectId = projectId;
             EnvironmentId = environmentId;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/environments/"+ environmentId +"/orders/entitled"}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/environments/{environmentId}/orders/entitled";
         }
 
         public string ConstructUrl(string requestBasePath)

@@ -45,7 +45,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             Locale = locale;
             Currency = currency;
             Sku = sku;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/catalog/products"}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/catalog/products";
             var localVarPathParams = new List<String>();
             if (!string.IsNullOrEmpty(Locale))
             {

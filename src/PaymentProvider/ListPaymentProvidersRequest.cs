@@ -42,7 +42,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
         {
             ProjectId = projectId;
             EnvironmentId = environmentId;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/environments/"+ environmentId +"/payment-providers"}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/environments/{environmentId}/payment-providers";
         }
 
         public string ConstructUrl(string requestBasePath)

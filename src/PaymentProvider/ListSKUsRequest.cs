@@ -37,7 +37,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
         {
             ProjectId = projectId;
             Store = store;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/catalog/skus"}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/catalog/skus";
             var localVarPathParams = new List<String>();
             if (Store != null)
             {

@@ -41,7 +41,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             ProjectId = projectId;
             StoreOverrideId = storeOverrideId;
             Store = store;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/catalog/store-overrides"}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/catalog/store-overrides";
             var localVarPathParams = new List<String>();
             if (StoreOverrideId != null)
             {

@@ -57,7 +57,7 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             EnvironmentId = environmentId;
             OrderId = orderId;
             UpdateOrderRequestParameter = updateOrderRequestParameter;
-            PathAndQueryParams = $"{"/v1/projects/" + projectId +"/environments/"+ environmentId +"/orders/"+ orderId}";
+            PathAndQueryParams = $"/v1/projects/{projectId}/environments/{environmentId}/orders/{orderId}";
         }
 
         public string ConstructUrl(string requestBasePath)
