@@ -38,18 +38,18 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             Code = code;
             State = state;
             PathAndQueryParams = $"/v1/payment-providers/{paymentProviderId}/oauth/callback";
-            var localVarPathParams = new List<String>();
+            var localVarQueryParams = new List<String>();
             if (!string.IsNullOrEmpty(Code))
             {
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "code", Code);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "code", Code);
             }
             if (!string.IsNullOrEmpty(State))
             {
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "state", State);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "state", State);
             }
-            if (localVarPathParams.Count > 0)
+            if (localVarQueryParams.Count > 0)
             {
-                PathAndQueryParams += "?" + string.Join("&", localVarPathParams);
+                PathAndQueryParams += "?" + string.Join("&", localVarQueryParams);
             }
         }
     }

@@ -46,23 +46,22 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             Currency = currency;
             Sku = sku;
             PathAndQueryParams = $"/v1/projects/{projectId}/catalog/products";
-            var localVarPathParams = new List<String>();
+            var localVarQueryParams = new List<String>();
             if (!string.IsNullOrEmpty(Locale))
             {
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "locale", Locale);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "locale", Locale);
             }
             if (!string.IsNullOrEmpty(Currency))
             {
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "currency", Currency);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "currency", Currency);
             }
             if (Sku != null)
             {
-                var localVarpathParameterSku = Sku.Select(v => v.ToString()).ToList();
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "sku", localVarpathParameterSku, "form", true);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "sku", Sku, "form", true);
             }
-            if (localVarPathParams.Count > 0)
+            if (localVarQueryParams.Count > 0)
             {
-                PathAndQueryParams += "?" + string.Join("&", localVarPathParams);
+                PathAndQueryParams += "?" + string.Join("&", localVarQueryParams);
             }
         }
     }

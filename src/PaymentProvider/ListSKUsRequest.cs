@@ -38,15 +38,14 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             ProjectId = projectId;
             Store = store;
             PathAndQueryParams = $"/v1/projects/{projectId}/catalog/skus";
-            var localVarPathParams = new List<String>();
+            var localVarQueryParams = new List<String>();
             if (Store != null)
             {
-                var localVarpathParameterStore = Store.Select(v => v.ToString()).ToList();
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "store", localVarpathParameterStore, "form", true);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "store", Store, "form", true);
             }
-            if (localVarPathParams.Count > 0)
+            if (localVarQueryParams.Count > 0)
             {
-                PathAndQueryParams += "?" + string.Join("&", localVarPathParams);
+                PathAndQueryParams += "?" + string.Join("&", localVarQueryParams);
             }
         }
     }

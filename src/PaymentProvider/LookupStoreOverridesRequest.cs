@@ -42,19 +42,18 @@ namespace UnityEngine.Purchasing.PaymentProviderService.PaymentProvider
             StoreOverrideId = storeOverrideId;
             Store = store;
             PathAndQueryParams = $"/v1/projects/{projectId}/catalog/store-overrides";
-            var localVarPathParams = new List<String>();
+            var localVarQueryParams = new List<String>();
             if (StoreOverrideId != null)
             {
-                var localVarpathParameterStoreOverrideId = StoreOverrideId.Select(v => v.ToString()).ToList();
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "storeOverrideId", localVarpathParameterStoreOverrideId, "form", true);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "storeOverrideId", StoreOverrideId, "form", true);
             }
             if (!string.IsNullOrEmpty(Store))
             {
-                localVarPathParams = AddParamsToQueryParams(localVarPathParams, "store", Store);
+                localVarQueryParams = AddParamsToQueryParams(localVarQueryParams, "store", Store);
             }
-            if (localVarPathParams.Count > 0)
+            if (localVarQueryParams.Count > 0)
             {
-                PathAndQueryParams += "?" + string.Join("&", localVarPathParams);
+                PathAndQueryParams += "?" + string.Join("&", localVarQueryParams);
             }
         }
     }
